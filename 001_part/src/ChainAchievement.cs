@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class ChainAchievement : Achievement {
+
+    public ChainAchievement() {
+    }
+
+    /// <summary>
+    /// Keeps the best chain seen, so a shorter chain never lowers progress.
+    /// </summary>
+    public override void AddLongestChain(int newNumber) {
+        if (newNumber <= currentNumber) {
+            return;
+        }
+        currentNumber = newNumber;
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class LevelAchievement : Achievement {
+    
+    public LevelAchievement() {
+    }
+    
+    /// <summary>
+    /// Keeps the highest level reached, so replaying a lower level never lowers progress.
+    /// </summary>
+    public override void AddLevel(int newNumber) {
+        if (newNumber <= currentNumber) {
+            return;
+        }
+        currentNumber = newNumber;
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+/// <summary>
+/// Scene behaviour with no fields or logic of its own.
+/// </summary>
+public class QuestTemplate : MonoBehaviour 
+{
+	public QuestTemplate()
+	{
+	}
+}
