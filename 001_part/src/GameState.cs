@@ -1,0 +1,6 @@
+public enum GameState {
+    ModeSelection,
+    Running,
+    Paused,
+    Over
+}

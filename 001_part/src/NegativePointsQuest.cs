@@ -1,0 +1,9 @@
+public class NegativePointsQuest : Quest {
+    public int points;
+
+    public override string Description {
+        get {
+            return Loca.Text(GetType().ToString(), points);
+        }
+    }
+}

@@ -1,0 +1,5 @@
+public enum Platform {
+    IOS,
+    Android,
+    Kong
+}

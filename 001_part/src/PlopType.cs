@@ -1,0 +1,6 @@
+public enum PlopType {
+    Gold,
+    Explosive,
+    Metal,
+    Negative
+}

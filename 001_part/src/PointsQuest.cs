@@ -1,0 +1,9 @@
+public class PointsQuest : Quest {
+    public int points;
+
+    public override string Description {
+        get {
+            return Loca.Text(GetType().ToString(), points);
+        }
+    }
+}
