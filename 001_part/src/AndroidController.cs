@@ -58,13 +58,11 @@ public class AndroidController : PlatformController
 	   }
 
 	  /// <summary>
-	  /// Always reports the network as available, even though every reporting method here does
-	  /// nothing.
+	  /// Nothing on Android reaches a game network: every reporting method here does nothing.
 	  /// </summary>
 	  public override bool IsGameNetworkAvailable()
 	  {	
-		// Returns true with no real check being made.
-		return true; 
+		return false; 
 	  }
 
 	  public override void OnMainMenu()
