@@ -22,12 +22,14 @@ public class BackgroundItem : MonoBehaviour {
 
     /// <summary>
     /// Does nothing until SetIndex has run, because OnEnable can fire before the item has an index.
-    /// Backgrounds at or above the current level show as locked and cannot be tapped.
+    /// Backgrounds at or above the current level show as locked and cannot be tapped; the others
+    /// can, so a level up unlocks them.
     /// </summary>
     public void SetState() {
         if (!isInitiated) {
             return;
         }
+        toggle.controlIsEnabled = true;
         if (index == GameController.Instance.currentBackground) {
 			toggle.SetToggleState("On");
         } else if (index >= GameController.Instance.level) {
