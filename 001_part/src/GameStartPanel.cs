@@ -9,8 +9,6 @@ public class GameStartPanel : BasePanel {
     
     public void Start() {
         btnBack.Text = Loca.Text("back");
-        // The skip cost is read once at Start, so the label does not follow later cost changes.
-        btnSkip.Text = Loca.Text("skipQuest")+ "\n" + GameController.Instance.SkipCost + " C";
         btnStart.Text = Loca.Text("start");
         btnBack.AddInputDelegate(OnBack);
         btnSkip.AddInputDelegate(OnSkip);
@@ -24,7 +22,8 @@ public class GameStartPanel : BasePanel {
         lblHint.Text = Loca.Text("hint") + " " + hint.id + ":\n" + hint.text;            
         if (QuestController.Instance.HasQuest) {
             lblQuest.Text = Loca.Text("quest") + " " + QuestController.Instance.currentQuest.id + ":\n" + QuestController.Instance.currentQuest.Description;
-            // Skip is offered only while a quest is active.
+            // Skip is offered only while a quest is active, at the cost of the current level.
+            btnSkip.Text = Loca.Text("skipQuest")+ "\n" + GameController.Instance.SkipCost + " C";
             btnSkip.Hide(false);
         } else {
             lblQuest.Text = string.Empty;
@@ -69,6 +68,8 @@ public class GameStartPanel : BasePanel {
             return;
         }
         gui.SpawnTapWave();
+        // Leaving this panel either way brings the banner rotation back.
+        gui.banner.ShowColors(false);
         // SkipQuest returns false when the player cannot pay the cost, and then the no-credits
         // panel opens instead.
         if (GameController.Instance.SkipQuest()) {
