@@ -13,7 +13,6 @@ public static class GameCenter
     public static void Authenticate()
     {
         IsPlayerAuthenticated = true;
-        Debug.Log("Game Center: player signed in");
     }
 
     public static void ReportScore(long score, string leaderboardId)
