@@ -113,8 +113,8 @@ public class Host
         float seconds = 0;
         if (command == "tap" && words.Length > 1)
             Tap(words[1], words.Length > 2 ? int.Parse(words[2]) : -1);
-        else if (command == "slide" && words.Length > 2 && Find(words[1]) is UISlider && !Find(words[1]).IsHidden())
-            ((UISlider) Find(words[1])).Value = float.Parse(words[2], CultureInfo.InvariantCulture);
+        else if (command == "slide" && words.Length > 2 && Find(words[1]) is UISlider slider && !slider.IsHidden())
+            slider.Value = float.Parse(words[2], CultureInfo.InvariantCulture);
         else if (command == "wait" && words.Length > 1)
             seconds = float.Parse(words[1], CultureInfo.InvariantCulture);
         else if (command == "play" && words.Length > 3 && LevelController.Instance.gameState == GameState.Running)
