@@ -156,15 +156,14 @@ public class Host
     {
         foreach (FieldInfo field in owner.GetType().GetFields())
         {
-            if (field.FieldType.IsSubclassOf(typeof(UIControl)) && field.FieldType != typeof(UIScrollList))
-                Describe(field.Name, (UIControl) field.GetValue(owner));
-            else if (field.FieldType == typeof(UIScrollList))
+            if (field.FieldType == typeof(UIScrollList))
             {
                 UIScrollList list = (UIScrollList) field.GetValue(owner);
                 for (int i = 0; i < list.items.Count; i++)
-                    foreach (UIControl control in list.items[i].gameObject.GetComponentsInChildren<UIButton>())
-                        Describe(field.Name + " " + i, control);
+                    Describe(field.Name + " " + i, ItemButton(list, i));
             }
+            else if (field.FieldType.IsSubclassOf(typeof(UIControl)))
+                Describe(field.Name, (UIControl) field.GetValue(owner));
         }
     }
 
@@ -203,11 +202,16 @@ public class Host
     {
         UIControl control = Find(name);
         if (control is UIScrollList && index >= 0 && index < ((UIScrollList) control).items.Count)
-            control = ((UIScrollList) control).items[index].gameObject.GetComponentsInChildren<UIButton>()[0];
+            control = ItemButton((UIScrollList) control, index);
         if (control == null)
             Console.WriteLine("no control named " + name);
         else
             control.Tap();
+    }
+
+    private static UIButton ItemButton(UIScrollList list, int index)
+    {
+        return list.items[index].gameObject.GetComponentsInChildren<UIButton>()[0];
     }
 
     private static GameObject Child(GameObject parent, string name)
