@@ -162,6 +162,7 @@ public class GameController : MonoBehaviour {
         foreach (Achievement ach in Settings.Instance.achievements) {
             PlayerPrefs.SetInt(ach.id, ach.currentNumber);
         }
+        PlayerPrefs.Save();
     }
 
     void OnApplicationPause(bool pause) {

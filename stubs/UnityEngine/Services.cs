@@ -52,27 +52,24 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value)
         {
-            Set(key, value.ToString(CultureInfo.InvariantCulture));
+            Values[key] = value.ToString(CultureInfo.InvariantCulture);
         }
 
         public static void SetFloat(string key, float value)
         {
-            Set(key, value.ToString(CultureInfo.InvariantCulture));
+            Values[key] = value.ToString(CultureInfo.InvariantCulture);
         }
 
         public static void DeleteAll()
         {
             Values.Clear();
-            Write();
+            Save();
         }
 
-        private static void Set(string key, string value)
-        {
-            Values[key] = value;
-            Write();
-        }
-
-        private static void Write()
+        /// <summary>
+        /// Writes the values to the file; Application.Quit does too.
+        /// </summary>
+        public static void Save()
         {
             List<string> lines = new List<string>();
             foreach (KeyValuePair<string, string> pair in Values)
@@ -134,12 +131,13 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Sends OnApplicationQuit to every behaviour.
+        /// Sends OnApplicationQuit to every behaviour, then saves the preferences.
         /// </summary>
         public static void Quit()
         {
             foreach (MonoBehaviour behaviour in Engine.behaviours.ToArray())
                 Engine.Call(behaviour, "OnApplicationQuit");
+            PlayerPrefs.Save();
             hasQuit = true;
         }
     }
