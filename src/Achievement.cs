@@ -16,7 +16,7 @@ public abstract class Achievement {
             }
             // Progress is a whole percent clamped to 100, e.g. 7 of 20 gives 35. It returns 0
             // early when nothing is counted, so a zero target with zero progress does not divide.
-            float fact = (float) currentNumber / (float) number;
+            float fact = (float) currentNumber / number;
             fact *= 100;
             if (fact > 100) {
                 fact = 100f;
