@@ -6,9 +6,6 @@ public abstract class Achievement {
     public int number;
     public int currentNumber;
 
-    protected Achievement() {
-    }
-
     public float Progress {
         get {
             if (0 == currentNumber) {

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class ChainAchievement : Achievement {
 
-    public ChainAchievement() {
-    }
-
     /// <summary>
     /// Keeps the best chain seen, so a shorter chain never lowers progress.
     /// </summary>

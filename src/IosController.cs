@@ -3,7 +3,4 @@
 /// </summary>
 public class IosController : PlatformController
 {
-	public IosController()
-	{
-	}
 }

@@ -2,9 +2,6 @@ using UnityEngine;
 
 public class LevelAchievement : Achievement {
     
-    public LevelAchievement() {
-    }
-    
     /// <summary>
     /// Keeps the highest level reached, so replaying a lower level never lowers progress.
     /// </summary>

@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class PlopAchievement : Achievement {
     public PlopType type;
-    public PlopAchievement() {
-    }
 
     public override void AddPlop(int newNumber, PlopType newType) {
         // Only plops of this achievement's type count, and the running total stops at the target.

@@ -1,9 +1,6 @@
 using UnityEngine;
 
 public class QuestAchievement : Achievement { 
-    public QuestAchievement() {
-    }
-
     public override void AddQuest() {
         // Each finished quest adds one, and the count stops at the target.
         currentNumber++;

@@ -1,9 +1,6 @@
 using UnityEngine;
 
 public class SinglePlopAchievement : Achievement {
-    public SinglePlopAchievement() {
-    }
-
     /// <summary>
     /// Keeps the largest single plop seen, so smaller plops are ignored.
     /// </summary>
