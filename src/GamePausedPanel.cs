@@ -41,7 +41,8 @@ public class GamePausedPanel : BasePanel {
         if (ptr.evt != POINTER_INFO.INPUT_EVENT.TAP) {
             return;
         }
-        // Continue goes through gui.OnPause, which presumably toggles the pause off again.
+        // Continue goes through gui.OnPause, which dismisses this panel and takes the pause off
+        // again.
         gui.OnPause();
     }
 }
